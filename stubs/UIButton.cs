@@ -1,0 +1,12 @@
+// Stands in for the EZ GUI button: the player's tap calls its handler.
+using System;
+
+public interface IUIObject {
+}
+
+public class UIButton : IUIObject {
+	public object Data;
+	Action<IUIObject> handler;
+	public void SetValueChangedDelegate(Action<IUIObject> del) { handler = del; }
+	public void Tap() { handler(this); }
+}
