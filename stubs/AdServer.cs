@@ -1,4 +1,4 @@
-// Stands in for the game's ad server: serves the files under stubs/ads.
+// Stands in for the game's ad server.
 using System.IO;
 using System.Net;
 using System.Net.Http;

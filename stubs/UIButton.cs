@@ -1,4 +1,4 @@
-// Stands in for the EZ GUI button: the player's tap calls its handler.
+// Stands in for the EZ GUI button.
 using System;
 
 public interface IUIObject {

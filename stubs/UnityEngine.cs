@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: what CustomAdIntegrate calls, and SendMessage.
+// Stands in for the Unity engine.
 using System;
 using System.Collections;
 using System.Collections.Generic;
