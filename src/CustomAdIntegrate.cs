@@ -10,6 +10,7 @@ public class CustomAdIntegrate : MonoBehaviour {
 	public UIButton closeBufferBtn;
 	
 	private bool imageLoaded;
+	private Texture2D ProfilePic2D;
 	
 	public GameObject imgGO;
 	
@@ -128,7 +129,8 @@ public class CustomAdIntegrate : MonoBehaviour {
 	public IEnumerator LoadFullAdBanner ()
 	{
 		
-		Texture2D ProfilePic2D = new Texture2D(4, 4, TextureFormat.ARGB32, false);
+		if(ProfilePic2D==null)
+			ProfilePic2D = new Texture2D(4, 4, TextureFormat.ARGB32, false);
 		if(CONTROLLER.InGameFullAdBannerURL!=string.Empty)
 		{
 			WWW www = new WWW(CONTROLLER.InGameFullAdBannerURL);

@@ -38,9 +38,11 @@ public class CustomAdIntegrateTests {
 	public void CloseHidesTheAdAndAsksForTheNext()
 	{
 		CustomAdIntegrate ad = ShownAd();
+		Texture2D banner = ad.imgGO.renderer.material.mainTexture;
 		ad.closeBufferBtn.Tap();
 		Assert.DoesNotContain("OpenURL", console.ToString());
 		Assert.Equal(3, console.ToString().Split("XML Content").Length);
 		Assert.Equal(CONTROLLER.HIDEPOS, ad.gameObject.transform.localPosition);
+		Assert.Same(banner, ad.imgGO.renderer.material.mainTexture);
 	}
 }
