@@ -32,8 +32,7 @@ public class CustomAdIntegrate : MonoBehaviour {
 	}
 	void closeTheBanner(IUIObject Control)
 	{
-		UIButton sender =null;
-		sender = Control as UIButton;
+		UIButton sender = Control as UIButton;
 		
 		if (sender != null)
 		{
