@@ -10,7 +10,7 @@ public class CustomAdIntegrate : MonoBehaviour {
 	public UIButton closeBufferBtn;
 	
 	private bool imageLoaded;
-	private Texture2D ProfilePic2D;
+	private Texture2D bannerTexture;
 	
 	public GameObject imgGO;
 	
@@ -128,8 +128,8 @@ public class CustomAdIntegrate : MonoBehaviour {
 	public IEnumerator LoadFullAdBanner ()
 	{
 		
-		if(ProfilePic2D==null)
-			ProfilePic2D = new Texture2D(4, 4, TextureFormat.ARGB32, false);
+		if(bannerTexture==null)
+			bannerTexture = new Texture2D(4, 4, TextureFormat.ARGB32, false);
 		if(CONTROLLER.InGameFullAdBannerURL!=string.Empty)
 		{
 			WWW www = new WWW(CONTROLLER.InGameFullAdBannerURL);
@@ -139,12 +139,12 @@ public class CustomAdIntegrate : MonoBehaviour {
 			{
 				if(www.error == null || www.error == string.Empty )
 				{
-					www.LoadImageIntoTexture(ProfilePic2D);
+					www.LoadImageIntoTexture(bannerTexture);
 					if(imgGO!=null)
 					{
 						imageLoaded=true;
 						CONTROLLER.adImageDownloaded=true;	
-						imgGO.renderer.material.mainTexture =ProfilePic2D;
+						imgGO.renderer.material.mainTexture =bannerTexture;
 					}
 				}
 			}
